@@ -13,7 +13,7 @@ public class elevator : MonoBehaviour {
 	
 	private bool done;
 
-	private main_FPS fps;
+	private meat_FPS fps;
 
 	float moveSpeed = 0.8F;
 
@@ -23,7 +23,7 @@ public class elevator : MonoBehaviour {
 		death = false;
 
 		elevatorButton = GameObject.FindGameObjectWithTag("ElevatorButton");
-		fps = FPSControl.GetComponent<main_FPS>();
+		fps = FPSControl.GetComponent<meat_FPS>();
 	}
 	
 	// Update is called once per frame

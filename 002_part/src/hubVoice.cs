@@ -35,7 +35,7 @@ public class hubVoice : MonoBehaviour {
     private bool done5;
 
     private Camera main;
-    private main_FPS fps;
+    private meat_FPS fps;
     private AudioSource voice;
 
     // Use this for initialization
@@ -49,7 +49,7 @@ public class hubVoice : MonoBehaviour {
         done5 = false;
 
         main = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<Camera>();
-        fps = FPSControl.GetComponent<main_FPS>();
+        fps = FPSControl.GetComponent<meat_FPS>();
         // Player control stays off for the whole intro, and nothing in this class turns it back
         // on.
         fps.enabled = false;

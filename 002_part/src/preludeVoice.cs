@@ -10,14 +10,14 @@ public class preludeVoice : MonoBehaviour {
 	
 	private bool done0, done1, done2, done3, done4;
 	private Camera main; 
-	private main_FPS fps;
+	private meat_FPS fps;
 	private AudioSource voice;
 
 	// Use this for initialization
 	void Start () {
 		done0 = false; done1 = false; done2 = false; done3 = false; done4 = false;
 		main = GameObject.FindGameObjectWithTag("MainCamera").GetComponent<Camera>();
-		fps = FPSControl.GetComponent<main_FPS>();
+		fps = FPSControl.GetComponent<meat_FPS>();
 		// Player control stays off until the last voice line.
 		fps.enabled = false;
 		voice = FPSControl.GetComponent<AudioSource>();

@@ -1,0 +1,92 @@
+// Stand-in for Unity's editor (UnityEditor), not the project's code: windows, menu items, selection
+// and model import settings, as far as the editor tools use them.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using UnityEngine;
+using Object = UnityEngine.Object;
+
+namespace UnityEditor
+{
+    public class EditorWindow : Object
+    {
+        internal static readonly List<EditorWindow> windows = new List<EditorWindow>();
+
+        /// <summary>Creates the one window of this type the first time, and returns it after.</summary>
+        public static EditorWindow GetWindow(Type t)
+        {
+            EditorWindow window = windows.Find(t.IsInstanceOfType);
+            if (window == null)
+            {
+                window = (EditorWindow)Activator.CreateInstance(t);
+                windows.Add(window);
+            }
+            return window;
+        }
+    }
+
+    public static class EditorGUILayout
+    {
+        public static bool Foldout(bool foldout, string content) { return GUI.Clicked(content) ? !foldout : foldout; }
+
+        public static Vector2 BeginScrollView(Vector2 scrollPosition, params GUILayoutOption[] options)
+        {
+            GUI.Begin("ScrollView");
+            return scrollPosition;
+        }
+
+        public static void EndScrollView() { GUI.End("ScrollView"); }
+        public static void Space() { }
+    }
+
+    [AttributeUsage(AttributeTargets.Method)]
+    public sealed class MenuItem : Attribute
+    {
+        internal readonly string path;
+
+        public MenuItem(string itemName)
+        {
+            path = itemName;
+        }
+    }
+
+    public static class Selection
+    {
+        public static GameObject activeGameObject { get; set; }
+    }
+
+    public static class EditorApplication
+    {
+        /// <summary>Runs the static method marked [MenuItem(menuItemPath)] in the loaded assemblies.</summary>
+        public static bool ExecuteMenuItem(string menuItemPath)
+        {
+            foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+                foreach (Type type in assembly.GetTypes())
+                    foreach (MethodInfo method in type.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                    {
+                        MenuItem item = method.GetCustomAttribute<MenuItem>();
+                        if (item != null && item.path == menuItemPath)
+                        {
+                            method.Invoke(null, BindingFlags.DoNotWrapExceptions, null, null, null);
+                            return true;
+                        }
+                    }
+            return false;
+        }
+    }
+
+    public class AssetImporter : Object
+    {
+        public string assetPath { get; internal set; }
+    }
+
+    public class ModelImporter : AssetImporter
+    {
+        public float globalScale { get; set; }
+    }
+
+    public class AssetPostprocessor
+    {
+        public AssetImporter assetImporter { get; internal set; }
+    }
+}

@@ -1,0 +1,45 @@
+using System.Collections.Generic;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public class MessengerTests
+{
+	[Fact]
+	public void ListenersOfEveryArityReceiveBroadcastsUntilRemoved()
+	{
+		var heard = new List<string>();
+		Callback none = () => heard.Add("none");
+		Callback<int> one = a => heard.Add("one " + a);
+		Callback<int, string> two = (a, b) => heard.Add("two " + a + b);
+		Callback<int, string, bool> three = (a, b, c) => heard.Add("three " + a + b + c);
+		Messenger.AddListener("job.none", none);
+		Messenger<int>.AddListener("job.one", one);
+		Messenger<int, string>.AddListener("job.two", two);
+		Messenger<int, string, bool>.AddListener("job.three", three);
+
+		Messenger.Broadcast("job.none");
+		Messenger<int>.Broadcast("job.one", 1);
+		Messenger<int, string>.Broadcast("job.two", 2, "b");
+		Messenger<int, string, bool>.Broadcast("job.three", 3, "c", true);
+		Assert.Equal(new[] { "none", "one 1", "two 2b", "three 3cTrue" }, heard);
+
+		Messenger<int>.RemoveListener("job.one", one);
+		Messenger<int>.Broadcast("job.one", 9, MessengerMode.DONT_REQUIRE_LISTENER);
+		Assert.Equal(4, heard.Count);
+	}
+
+	[Fact]
+	public void ListenerSignatureAndPresenceRules()
+	{
+		Messenger<int>.AddListener("rules.typed", a => { });
+		var added = Assert.Throws<ListenerException>(() => Messenger<string>.AddListener("rules.typed", s => { }));
+		Assert.Contains("rules.typed", added.Message);
+
+		Assert.Throws<ListenerException>(() => Messenger.RemoveListener("rules.nobody", () => { }));
+		Assert.Throws<ListenerException>(() => Messenger<string>.RemoveListener("rules.typed", s => { }));
+
+		Assert.Throws<BroadcastException>(() => Messenger.Broadcast("rules.nobody"));
+		Messenger.Broadcast("rules.nobody", MessengerMode.DONT_REQUIRE_LISTENER);
+	}
+}
