@@ -19,9 +19,8 @@ public class escape : MonoBehaviour {
       if (Input.GetButtonUp("Escape")) {
          show = (!show);
          Screen.lockCursor = !Screen.lockCursor;
-         // Time scale is set to 0.5 both when the menu opens and when it closes; it is never
-         // restored to 1 here.
-         Time.timeScale = .5f;
+         // Half speed while the menu is open, full speed again once it closes.
+         Time.timeScale = show ? .5f : 1f;
       }
    }
    
