@@ -57,10 +57,14 @@ namespace UnityEditor
 
     public static class EditorApplication
     {
-        /// <summary>Runs the static method marked [MenuItem(menuItemPath)] in the loaded assemblies.</summary>
+        /// <summary>Runs the static method marked [MenuItem(menuItemPath)] in the loaded assemblies that use the editor.</summary>
         public static bool ExecuteMenuItem(string menuItemPath)
         {
+            string editor = typeof(MenuItem).Assembly.GetName().Name;
             foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
+            {
+                if (!Array.Exists(assembly.GetReferencedAssemblies(), reference => reference.Name == editor))
+                    continue;
                 foreach (Type type in assembly.GetTypes())
                     foreach (MethodInfo method in type.GetMethods(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
                     {
@@ -71,6 +75,7 @@ namespace UnityEditor
                             return true;
                         }
                     }
+            }
             return false;
         }
     }
