@@ -60,6 +60,8 @@ namespace UnityEditor
         /// <summary>Runs the static method marked [MenuItem(menuItemPath)] in the loaded assemblies that use the editor.</summary>
         public static bool ExecuteMenuItem(string menuItemPath)
         {
+            // As in the editor, the project's scripts, compiled as Assembly-CSharp, are loaded.
+            Assembly.Load("Assembly-CSharp");
             string editor = typeof(MenuItem).Assembly.GetName().Name;
             foreach (Assembly assembly in AppDomain.CurrentDomain.GetAssemblies())
             {
