@@ -86,14 +86,9 @@ namespace UnityHost
                     Engine.Call(behaviour, "Start");
                 }
             foreach (string step in new[] { "FixedUpdate", "Update" })
-                foreach (MonoBehaviour behaviour in Running())
-                    if (behaviour.started)
-                        Engine.Call(behaviour, step);
-            GUI.BeginPass();
-            foreach (MonoBehaviour behaviour in Running())
-                if (behaviour.started)
-                    Engine.Call(behaviour, "OnGUI");
-            GUI.EndPass();
+                foreach (MonoBehaviour behaviour in Running().Where(b => b.started))
+                    Engine.Call(behaviour, step);
+            GuiPass(Running().Where(b => b.started));
             foreach (GameObject gone in Scene.doomed)
                 Scene.objects.Remove(gone);
             Scene.doomed.Clear();
@@ -104,6 +99,15 @@ namespace UnityHost
         {
             return Scene.objects.ToList().SelectMany(o => o.components.OfType<MonoBehaviour>().ToList())
                 .Where(b => b.enabled && b.gameObject.active);
+        }
+
+        /// <summary>One GUI pass: what is drawn is recorded, the host's click is answered, and groups must pair.</summary>
+        static void GuiPass(IEnumerable<object> targets)
+        {
+            GUI.BeginPass();
+            foreach (object target in targets)
+                Engine.Call(target, "OnGUI");
+            GUI.EndPass();
         }
 
         static void ClearOneFrameInput()
@@ -153,9 +157,7 @@ namespace UnityHost
         /// <summary>One OnGUI pass of an editor window.</summary>
         public static void Repaint(EditorWindow window)
         {
-            GUI.BeginPass();
-            Engine.Call(window, "OnGUI");
-            GUI.EndPass();
+            GuiPass(new[] { window });
         }
 
         /// <summary>Imports a model: sets the postprocessor's importer, then calls its OnPreprocessModel.</summary>
