@@ -84,6 +84,8 @@ public class SequenceTests : StandIn
 		toTarget.audio.clip = clipC;
 		Host.Frame(0.1f);
 
+		Host.Send(toCamera.gameObject, "OnTriggerEnter", Spawn<BoxCollider>("crate"));
+		Assert.False(cameraSource.isPlaying);
 		Host.Send(toCamera.gameObject, "OnTriggerEnter", player);
 		Assert.Same(clipA, cameraSource.clip);
 		Assert.True(cameraSource.isPlaying);

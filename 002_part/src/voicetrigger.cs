@@ -27,7 +27,7 @@ public class voicetrigger : MonoBehaviour {
 			mainCam.audio.Play();
 			played = true;
 		}
-		else if (!played) {
+		else if (!cam && !played) {
 			curr.GetComponent<AudioSource>().Stop();
 			curr.GetComponent<AudioSource>().PlayOneShot(audio.clip);
 			played = true;
