@@ -147,8 +147,8 @@ public class ExtraPrimitives : EditorWindow
 	bool bCreateCollider;
 
 	/// <summary>
-	/// Loads all 104 button images once per window object: 23 cubes + 9 spheres + 15 triangles + 17
-	/// cylinders + 13 rooms + 15 rocks + 12 archways. OnGUI then draws them without loading again.
+	/// Opens the rectangular section. Unity forbids loading resources in a window object's
+	/// constructor, so the button images load in OnEnable.
 	/// </summary>
 	public ExtraPrimitives()
 	{
@@ -156,9 +156,17 @@ public class ExtraPrimitives : EditorWindow
 		// Because the show flags are public, Unity serializes them, so a window that is restored
 		// keeps the user's last open and closed sections.
 		showRectangular = true;
+	}
+
+	/// <summary>
+	/// Loads all 104 button images once per window object: 23 cubes + 9 spheres + 15 triangles + 17
+	/// cylinders + 13 rooms + 15 rocks + 12 archways. OnGUI then draws them without loading again.
+	/// </summary>
+	public void OnEnable()
+	{
 		// Each name must match a Resources asset. A missing asset loads as null and the cast of
 		// null passes. An asset with this name that is not a Texture makes the cast throw, and the
-		// window is not built.
+		// images after it are not loaded.
 		btnImage_cube_001 = (Texture)Resources.Load("btnImage_cube_001");
 		btnImage_cube_002 = (Texture)Resources.Load("btnImage_cube_002");
 		btnImage_cube_003 = (Texture)Resources.Load("btnImage_cube_003");

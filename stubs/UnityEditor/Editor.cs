@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 using UnityEngine;
+using UnityHost;
 using Object = UnityEngine.Object;
 
 namespace UnityEditor
@@ -11,15 +12,26 @@ namespace UnityEditor
     public class EditorWindow : Object
     {
         internal static readonly List<EditorWindow> windows = new List<EditorWindow>();
+        /// <summary>True while a window object's constructor runs, when the editor forbids loading resources.</summary>
+        internal static bool constructing;
 
-        /// <summary>Creates the one window of this type the first time, and returns it after.</summary>
+        /// <summary>Creates the one window of this type the first time, then calls its OnEnable, and returns it after.</summary>
         public static EditorWindow GetWindow(Type t)
         {
             EditorWindow window = windows.Find(t.IsInstanceOfType);
             if (window == null)
             {
-                window = (EditorWindow)Activator.CreateInstance(t);
+                constructing = true;
+                try
+                {
+                    window = (EditorWindow)Activator.CreateInstance(t);
+                }
+                finally
+                {
+                    constructing = false;
+                }
                 windows.Add(window);
+                Engine.Call(window, "OnEnable");
             }
             return window;
         }

@@ -106,6 +106,8 @@ namespace UnityEngine
         /// <summary>Finds name.png (a Texture2D) or name.prefab (a GameObject) in the folder Resources beside the program.</summary>
         public static Object Load(string path)
         {
+            if (UnityEditor.EditorWindow.constructing)
+                throw new InvalidOperationException("Load is not allowed in a window object's constructor; call it in OnEnable instead.");
             string file = Path.Combine(AppContext.BaseDirectory, "Resources", path);
             if (File.Exists(file + ".png"))
                 return new Texture2D { name = path };
