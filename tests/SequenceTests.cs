@@ -286,7 +286,7 @@ public class SequenceTests : StandIn
 		Assert.Same(clipA, narrative.clip);
 		Run(2, 0.25f);
 		Assert.True(Shows("DoctorOak:$ Ending?"));
-		Host.ReleaseKey("Escape");
+		Host.ReleaseKey("escape");
 		Host.Frame(0.25f);
 		Assert.Equal("about", Application.loadedLevelName);
 

@@ -53,7 +53,7 @@ public class ending : MonoBehaviour {
 				currClip ++;
 				}
 			
-		if (Input.GetKeyUp("Escape")){
+		if (Input.GetKeyUp("escape")){
 			Application.LoadLevel("about");
 			}
 	}

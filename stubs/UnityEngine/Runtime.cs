@@ -79,7 +79,13 @@ namespace UnityEngine
         public static bool GetButton(string buttonName) { return held.Contains(buttonName); }
         public static bool GetButtonDown(string buttonName) { return down.Contains(buttonName); }
         public static bool GetButtonUp(string buttonName) { return up.Contains(buttonName); }
-        public static bool GetKeyUp(string name) { return keysUp.Contains(name); }
+        /// <summary>Key names are lower case ("escape", "a", "left shift"); any other name is unknown and throws.</summary>
+        public static bool GetKeyUp(string name)
+        {
+            if (name != name.ToLowerInvariant())
+                throw new ArgumentException("Input Key named: " + name + " is unknown");
+            return keysUp.Contains(name);
+        }
         public static bool GetMouseButtonUp(int button) { return mouseUp.Contains(button); }
     }
 
