@@ -208,7 +208,7 @@ public class SequenceTests : StandIn
 		Host.Frame(0.5f);
 		for (int cue = 0; cue < 5; cue++)
 		{
-			RunUntil(cue == 0 ? 1.5f : cue + 2f, 0.5f);
+			RunUntil(cue + 2f, 0.5f);
 			Assert.Equal(cues.Take(cue + 1), Host.OneShots(voice));
 			Assert.Equal(cue < 4, fps.enabled == false);
 			Assert.Equal(cue < 1, prelude.blackOut.renderer.enabled);

@@ -57,6 +57,7 @@ public class hubVoice : MonoBehaviour {
 
         // Cue times are entered relative to Start and become absolute here. For example, Time_1 =
         // 5 with Start at 2 s gives 7.
+        Time_0 += Time.time;
         Time_1 += Time.time;
         Time_2 += Time.time;
         Time_3 += Time.time;

@@ -21,8 +21,8 @@ public class preludeVoice : MonoBehaviour {
 		// Player control stays off until the last voice line.
 		fps.enabled = false;
 		voice = FPSControl.GetComponent<AudioSource>();
-		// Later times are made relative to scene start; Time_0 is left as given, so it counts from
-		// time zero.
+		// All times are made relative to scene start.
+		Time_0 += Time.time;
 		Time_1 += Time.time;
 		Time_2 += Time.time;
 		Time_3 += Time.time;
