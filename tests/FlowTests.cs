@@ -115,7 +115,7 @@ public class FlowTests : StandIn
 	{
 		PlayerPrefs.SetString("posterStatus", "0100000");
 		PlayerPrefs.SetFloat("playerX", 3);
-		Spawn<QQQQQQQQ>("wipe");
+		Spawn<clearPrefs>("wipe");
 		Host.Frame(0.1f);
 		Assert.False(PlayerPrefs.HasKey("posterStatus") || PlayerPrefs.HasKey("playerX"));
 	}

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class QQQQQQQQ : MonoBehaviour {
+public class clearPrefs : MonoBehaviour {
 
     // Use this for initialization
     void Start() {
