@@ -11,10 +11,10 @@ public class _3dsImporterMeshPostprocessor : AssetPostprocessor
     {
         var importer = (ModelImporter)assetImporter;
 
-        string ModeltypeName = importer.assetPath.ToLower();
-        Debug.Log(ModeltypeName.Substring(ModeltypeName.Length - 4, 4));
+        string path = importer.assetPath.ToLower();
+        Debug.Log(path.Substring(path.Length - 4, 4));
 
         // The path was lowercased, so ".3DS" also matches and gets a scale of one.
-        if (ModeltypeName.Substring(ModeltypeName.Length - 4, 4) == ".3ds") importer.globalScale = 1;
+        if (path.Substring(path.Length - 4, 4) == ".3ds") importer.globalScale = 1;
     }
 }
