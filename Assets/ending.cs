@@ -7,7 +7,7 @@ using UnityEngine;
 public class ending : MonoBehaviour {
    
    public GUISkin endingSkin;
-   private		string	parser;
+   private		string	cursor;
 	private 	string 	textFieldString	;
 	private		float	offset;
 	public		AudioClip[]	clips;
@@ -17,7 +17,7 @@ public class ending : MonoBehaviour {
 	
    void Start() {
 	
-      parser = "?";
+      cursor = "?";
       textFieldString = ("Ending");
       // Start 60 px up so the first lines are on screen right away.
       offset = 60f;
@@ -30,13 +30,13 @@ public class ending : MonoBehaviour {
 		
 		
 		      // Time.time is only at or past its rounded value in the first half of each second,
-		      // so parser blinks once per second between " " and "?".
+		      // so cursor blinks once per second between " " and "?".
 		      if (Time.time >= Mathf.Round (Time.time))
          {
-            parser = " ";
+            cursor = " ";
          }
       else
-         parser = "?";
+         cursor = "?";
       
       // Scrolls at 7 px per second; reaching 1330 from 60 takes about 181 seconds.
       offset += 7f * Time.deltaTime;
@@ -68,7 +68,7 @@ public class ending : MonoBehaviour {
       // Each line sits 30 px below the previous one; every y is Screen.height plus its slot minus
       // offset, so the whole block rises together.
       GUI.Box (new Rect (  0 , Screen.height - 30  - offset, Screen.width / 2 , 30 ) , "Last Login: Wed Sep 28 19:59:59 on Naroot" );
-         GUI.Box (new Rect ( 0, Screen.height - offset, Screen.width/2 , 30), "DoctorOak:$ " + textFieldString + parser); 
+         GUI.Box (new Rect ( 0, Screen.height - offset, Screen.width/2 , 30), "DoctorOak:$ " + textFieldString + cursor); 
          GUI.Box (new Rect ( 0 , Screen.height + 30 - offset, Screen.width , 30), "DoctorOak:$ War. War never changes. In the year 2012, the world didnt end." );
          GUI.Box (new Rect ( 0 , Screen.height + 60 - offset, Screen.width , 30), "DoctorOak:$ I dont remember who, but somewhere near North America " );
          GUI.Box (new Rect ( 0 , Screen.height + 90 - offset, Screen.width , 30), "DoctorOak:$ a nuclear reactor melted down and caused quite some panic. " );
@@ -113,7 +113,7 @@ public class ending : MonoBehaviour {
          GUI.Box (new Rect ( 0 , Screen.height + 780 - offset, Screen.width , 30), "DoctorOak:$ Why dont you see for yourself. Good old fox. "); 
          GUI.Box (new Rect ( 0 , Screen.height + 810 - offset, Screen.width , 30), "DoctorOak:$ Nine. Nine. Nine. Nine. Tailed. Fox. Good day sir. "); 
          // Slot 870 is skipped, leaving a blank line before the closing lines.
-         GUI.Box (new Rect ( 0 , Screen.height + 840 - offset, Screen.width , 30), "DoctorOak:$ [End of Transmission] " + parser); 
+         GUI.Box (new Rect ( 0 , Screen.height + 840 - offset, Screen.width , 30), "DoctorOak:$ [End of Transmission] " + cursor); 
          GUI.Box (new Rect ( 0 , Screen.height + 900 - offset, Screen.width , 30), "DoctorOak:$ In case you didn't get that.");
          GUI.Box (new Rect ( 0 , Screen.height + 930 - offset, Screen.width , 30), "DoctorOak:$ You");
          GUI.Box (new Rect ( 0 , Screen.height + 960 - offset, Screen.width , 30), "DoctorOak:$ Are");
