@@ -305,17 +305,17 @@ public class ExtraPrimitives : EditorWindow
 		{
 			// Begin and End of the scroll view both sit inside this if, so a closed section leaves
 			// no scroll view open.
-			rectangularScrollPosition = EditorGUILayout.BeginScrollView(rectangularScrollPosition, new GUILayoutOption[0]);
+			rectangularScrollPosition = EditorGUILayout.BeginScrollView(rectangularScrollPosition);
 			// Three 80 by 80 pixel buttons per row. 23 cubes fill 7 full rows of three plus a last
 			// row of two, 8 rows in all. This row holds cube_001 to cube_003, all with box
 			// colliders.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_cube_001, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_cube_001, GUILayout.Width(80), GUILayout.Height(80)))
 			{
 				// Resources.Load searches every Resources folder for this exact name. If nothing
 				// matches it returns null and Instantiate throws, so for that click nothing is
 				// named, no collider is added and the selection stays as it was.
-				Object cube001 = Instantiate(Resources.Load("cube_001"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube001 = Instantiate(Resources.Load("cube_001"), Vector3.zero, Quaternion.identity);
 				// Instantiate names a clone "<name>(Clone)". Renaming drops that suffix, but every
 				// cube variant gets the same name, so hierarchy names do not tell them apart.
 				cube001.name = "Cube";
@@ -335,9 +335,9 @@ public class ExtraPrimitives : EditorWindow
 				// becomes the editor selection.
 				Selection.activeGameObject = ((GameObject)cube001.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cube001, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cube_002, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cube_002, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cube002 = Instantiate(Resources.Load("cube_002"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube002 = Instantiate(Resources.Load("cube_002"), Vector3.zero, Quaternion.identity);
 				cube002.name = "Cube";
 				if (bCreateCollider)
 				{
@@ -345,9 +345,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cube002.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cube002, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cube_003, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cube_003, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cube003 = Instantiate(Resources.Load("cube_003"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube003 = Instantiate(Resources.Load("cube_003"), Vector3.zero, Quaternion.identity);
 				cube003.name = "Cube";
 				if (bCreateCollider)
 				{
@@ -359,10 +359,10 @@ public class ExtraPrimitives : EditorWindow
 			// BeginHorizontal, or the layout groups nest.
 			GUILayout.EndHorizontal();
 			// Row 2 of 8: cube_004 to cube_006, box colliders.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_cube_004, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_cube_004, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cube004 = Instantiate(Resources.Load("cube_004"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube004 = Instantiate(Resources.Load("cube_004"), Vector3.zero, Quaternion.identity);
 				cube004.name = "Cube";
 				if (bCreateCollider)
 				{
@@ -370,9 +370,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cube004.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cube004, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cube_005, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cube_005, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cube005 = Instantiate(Resources.Load("cube_005"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube005 = Instantiate(Resources.Load("cube_005"), Vector3.zero, Quaternion.identity);
 				cube005.name = "Cube";
 				if (bCreateCollider)
 				{
@@ -380,9 +380,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cube005.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cube005, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cube_006, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cube_006, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cube006 = Instantiate(Resources.Load("cube_006"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube006 = Instantiate(Resources.Load("cube_006"), Vector3.zero, Quaternion.identity);
 				cube006.name = "Cube";
 				if (bCreateCollider)
 				{
@@ -392,10 +392,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 3 of 8: cube_007 to cube_009, box colliders.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_cube_007, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_cube_007, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cube007 = Instantiate(Resources.Load("cube_007"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube007 = Instantiate(Resources.Load("cube_007"), Vector3.zero, Quaternion.identity);
 				cube007.name = "Cube";
 				if (bCreateCollider)
 				{
@@ -403,9 +403,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cube007.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cube007, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cube_008, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cube_008, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cube008 = Instantiate(Resources.Load("cube_008"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube008 = Instantiate(Resources.Load("cube_008"), Vector3.zero, Quaternion.identity);
 				cube008.name = "Cube";
 				if (bCreateCollider)
 				{
@@ -413,9 +413,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cube008.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cube008, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cube_009, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cube_009, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cube009 = Instantiate(Resources.Load("cube_009"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube009 = Instantiate(Resources.Load("cube_009"), Vector3.zero, Quaternion.identity);
 				cube009.name = "Cube";
 				if (bCreateCollider)
 				{
@@ -425,10 +425,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 4 of 8: cube_010 to cube_012. These are the only cubes given mesh colliders.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_cube_010, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_cube_010, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cube010 = Instantiate(Resources.Load("cube_010"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube010 = Instantiate(Resources.Load("cube_010"), Vector3.zero, Quaternion.identity);
 				cube010.name = "Cube";
 				if (bCreateCollider)
 				{
@@ -438,9 +438,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cube010.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cube010, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cube_011, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cube_011, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cube011 = Instantiate(Resources.Load("cube_011"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube011 = Instantiate(Resources.Load("cube_011"), Vector3.zero, Quaternion.identity);
 				cube011.name = "Cube";
 				if (bCreateCollider)
 				{
@@ -448,9 +448,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cube011.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cube011, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cube_012, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cube_012, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cube012 = Instantiate(Resources.Load("cube_012"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube012 = Instantiate(Resources.Load("cube_012"), Vector3.zero, Quaternion.identity);
 				cube012.name = "Cube";
 				if (bCreateCollider)
 				{
@@ -460,10 +460,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 5 of 8: cube_013 to cube_015, back to box colliders.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_cube_013, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_cube_013, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cube013 = Instantiate(Resources.Load("cube_013"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube013 = Instantiate(Resources.Load("cube_013"), Vector3.zero, Quaternion.identity);
 				cube013.name = "Cube";
 				if (bCreateCollider)
 				{
@@ -472,9 +472,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cube013.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cube013, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cube_014, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cube_014, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cube014 = Instantiate(Resources.Load("cube_014"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube014 = Instantiate(Resources.Load("cube_014"), Vector3.zero, Quaternion.identity);
 				cube014.name = "Cube";
 				if (bCreateCollider)
 				{
@@ -482,9 +482,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cube014.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cube014, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cube_015, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cube_015, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cube015 = Instantiate(Resources.Load("cube_015"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube015 = Instantiate(Resources.Load("cube_015"), Vector3.zero, Quaternion.identity);
 				cube015.name = "Cube";
 				if (bCreateCollider)
 				{
@@ -494,10 +494,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 6 of 8: cube_016 to cube_018, box colliders.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_cube_016, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_cube_016, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cube016 = Instantiate(Resources.Load("cube_016"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube016 = Instantiate(Resources.Load("cube_016"), Vector3.zero, Quaternion.identity);
 				cube016.name = "Cube";
 				if (bCreateCollider)
 				{
@@ -505,9 +505,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cube016.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cube016, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cube_017, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cube_017, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cube017 = Instantiate(Resources.Load("cube_017"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube017 = Instantiate(Resources.Load("cube_017"), Vector3.zero, Quaternion.identity);
 				cube017.name = "Cube";
 				if (bCreateCollider)
 				{
@@ -515,9 +515,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cube017.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cube017, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cube_018, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cube_018, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cube018 = Instantiate(Resources.Load("cube_018"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube018 = Instantiate(Resources.Load("cube_018"), Vector3.zero, Quaternion.identity);
 				cube018.name = "Cube";
 				if (bCreateCollider)
 				{
@@ -527,10 +527,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 7 of 8: cube_019 to cube_021, box colliders.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_cube_019, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_cube_019, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cube019 = Instantiate(Resources.Load("cube_019"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube019 = Instantiate(Resources.Load("cube_019"), Vector3.zero, Quaternion.identity);
 				cube019.name = "Cube";
 				if (bCreateCollider)
 				{
@@ -538,9 +538,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cube019.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cube019, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cube_020, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cube_020, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cube020 = Instantiate(Resources.Load("cube_020"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube020 = Instantiate(Resources.Load("cube_020"), Vector3.zero, Quaternion.identity);
 				cube020.name = "Cube";
 				if (bCreateCollider)
 				{
@@ -548,9 +548,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cube020.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cube020, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cube_021, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cube_021, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cube021 = Instantiate(Resources.Load("cube_021"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube021 = Instantiate(Resources.Load("cube_021"), Vector3.zero, Quaternion.identity);
 				cube021.name = "Cube";
 				if (bCreateCollider)
 				{
@@ -561,10 +561,10 @@ public class ExtraPrimitives : EditorWindow
 			GUILayout.EndHorizontal();
 			// Last row holds only cube_022 and cube_023, since 23 leaves a remainder of 2 after
 			// rows of three.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_cube_022, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_cube_022, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cube022 = Instantiate(Resources.Load("cube_022"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube022 = Instantiate(Resources.Load("cube_022"), Vector3.zero, Quaternion.identity);
 				cube022.name = "Cube";
 				if (bCreateCollider)
 				{
@@ -572,9 +572,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cube022.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cube022, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cube_023, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cube_023, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cube023 = Instantiate(Resources.Load("cube_023"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cube023 = Instantiate(Resources.Load("cube_023"), Vector3.zero, Quaternion.identity);
 				cube023.name = "Cube";
 				if (bCreateCollider)
 				{
@@ -591,12 +591,12 @@ public class ExtraPrimitives : EditorWindow
 		if (showSpherical)
 		{
 			// Separate scroll position, so this catalogue scrolls on its own.
-			sphericalScrollPosition = EditorGUILayout.BeginScrollView(sphericalScrollPosition, new GUILayoutOption[0]);
+			sphericalScrollPosition = EditorGUILayout.BeginScrollView(sphericalScrollPosition);
 			// Row 1 of 3: sphere_001 to sphere_003.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_sphere_001, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_sphere_001, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object sphere001 = Instantiate(Resources.Load("sphere_001"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object sphere001 = Instantiate(Resources.Load("sphere_001"), Vector3.zero, Quaternion.identity);
 				// All sphere variants share this name.
 				sphere001.name = "Sphere";
 				if (bCreateCollider)
@@ -606,9 +606,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)sphere001.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, sphere001, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_sphere_002, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_sphere_002, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object sphere002 = Instantiate(Resources.Load("sphere_002"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object sphere002 = Instantiate(Resources.Load("sphere_002"), Vector3.zero, Quaternion.identity);
 				sphere002.name = "Sphere";
 				if (bCreateCollider)
 				{
@@ -616,9 +616,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)sphere002.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, sphere002, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_sphere_003, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_sphere_003, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object sphere003 = Instantiate(Resources.Load("sphere_003"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object sphere003 = Instantiate(Resources.Load("sphere_003"), Vector3.zero, Quaternion.identity);
 				sphere003.name = "Sphere";
 				if (bCreateCollider)
 				{
@@ -628,10 +628,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 2 of 3: sphere_004 to sphere_006.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_sphere_004, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_sphere_004, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object sphere004 = Instantiate(Resources.Load("sphere_004"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object sphere004 = Instantiate(Resources.Load("sphere_004"), Vector3.zero, Quaternion.identity);
 				sphere004.name = "Sphere";
 				if (bCreateCollider)
 				{
@@ -639,9 +639,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)sphere004.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, sphere004, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_sphere_005, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_sphere_005, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object sphere005 = Instantiate(Resources.Load("sphere_005"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object sphere005 = Instantiate(Resources.Load("sphere_005"), Vector3.zero, Quaternion.identity);
 				sphere005.name = "Sphere";
 				if (bCreateCollider)
 				{
@@ -649,9 +649,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)sphere005.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, sphere005, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_sphere_006, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_sphere_006, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object sphere006 = Instantiate(Resources.Load("sphere_006"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object sphere006 = Instantiate(Resources.Load("sphere_006"), Vector3.zero, Quaternion.identity);
 				sphere006.name = "Sphere";
 				if (bCreateCollider)
 				{
@@ -661,10 +661,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 3 of 3: sphere_007 to sphere_009.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_sphere_007, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_sphere_007, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object sphere007 = Instantiate(Resources.Load("sphere_007"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object sphere007 = Instantiate(Resources.Load("sphere_007"), Vector3.zero, Quaternion.identity);
 				sphere007.name = "Sphere";
 				if (bCreateCollider)
 				{
@@ -672,9 +672,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)sphere007.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, sphere007, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_sphere_008, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_sphere_008, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object sphere008 = Instantiate(Resources.Load("sphere_008"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object sphere008 = Instantiate(Resources.Load("sphere_008"), Vector3.zero, Quaternion.identity);
 				sphere008.name = "Sphere";
 				if (bCreateCollider)
 				{
@@ -682,9 +682,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)sphere008.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, sphere008, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_sphere_009, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_sphere_009, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object sphere009 = Instantiate(Resources.Load("sphere_009"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object sphere009 = Instantiate(Resources.Load("sphere_009"), Vector3.zero, Quaternion.identity);
 				sphere009.name = "Sphere";
 				if (bCreateCollider)
 				{
@@ -700,12 +700,12 @@ public class ExtraPrimitives : EditorWindow
 		showTriangular = EditorGUILayout.Foldout(showTriangular, "Triangular Primitives");
 		if (showTriangular)
 		{
-			triangularScrollPosition = EditorGUILayout.BeginScrollView(triangularScrollPosition, new GUILayoutOption[0]);
+			triangularScrollPosition = EditorGUILayout.BeginScrollView(triangularScrollPosition);
 			// Row 1 of 5: triangle_001 to triangle_003.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_triangle_001, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_triangle_001, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object triangle001 = Instantiate(Resources.Load("triangle_001"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object triangle001 = Instantiate(Resources.Load("triangle_001"), Vector3.zero, Quaternion.identity);
 				// Shared name for every triangle variant.
 				triangle001.name = "Triangle";
 				if (bCreateCollider)
@@ -716,9 +716,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)triangle001.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, triangle001, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_triangle_002, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_triangle_002, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object triangle002 = Instantiate(Resources.Load("triangle_002"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object triangle002 = Instantiate(Resources.Load("triangle_002"), Vector3.zero, Quaternion.identity);
 				triangle002.name = "Triangle";
 				if (bCreateCollider)
 				{
@@ -726,9 +726,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)triangle002.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, triangle002, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_triangle_003, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_triangle_003, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object triangle003 = Instantiate(Resources.Load("triangle_003"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object triangle003 = Instantiate(Resources.Load("triangle_003"), Vector3.zero, Quaternion.identity);
 				triangle003.name = "Triangle";
 				if (bCreateCollider)
 				{
@@ -738,10 +738,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 2 of 5: triangle_004 to triangle_006.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_triangle_004, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_triangle_004, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object triangle004 = Instantiate(Resources.Load("triangle_004"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object triangle004 = Instantiate(Resources.Load("triangle_004"), Vector3.zero, Quaternion.identity);
 				triangle004.name = "Triangle";
 				if (bCreateCollider)
 				{
@@ -749,9 +749,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)triangle004.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, triangle004, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_triangle_005, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_triangle_005, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object triangle005 = Instantiate(Resources.Load("triangle_005"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object triangle005 = Instantiate(Resources.Load("triangle_005"), Vector3.zero, Quaternion.identity);
 				triangle005.name = "Triangle";
 				if (bCreateCollider)
 				{
@@ -759,9 +759,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)triangle005.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, triangle005, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_triangle_006, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_triangle_006, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object triangle006 = Instantiate(Resources.Load("triangle_006"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object triangle006 = Instantiate(Resources.Load("triangle_006"), Vector3.zero, Quaternion.identity);
 				triangle006.name = "Triangle";
 				if (bCreateCollider)
 				{
@@ -771,10 +771,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 3 of 5: triangle_007 to triangle_009.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_triangle_007, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_triangle_007, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object triangle007 = Instantiate(Resources.Load("triangle_007"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object triangle007 = Instantiate(Resources.Load("triangle_007"), Vector3.zero, Quaternion.identity);
 				triangle007.name = "Triangle";
 				if (bCreateCollider)
 				{
@@ -782,9 +782,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)triangle007.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, triangle007, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_triangle_008, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_triangle_008, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object triangle008 = Instantiate(Resources.Load("triangle_008"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object triangle008 = Instantiate(Resources.Load("triangle_008"), Vector3.zero, Quaternion.identity);
 				triangle008.name = "Triangle";
 				if (bCreateCollider)
 				{
@@ -792,9 +792,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)triangle008.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, triangle008, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_triangle_009, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_triangle_009, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object triangle009 = Instantiate(Resources.Load("triangle_009"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object triangle009 = Instantiate(Resources.Load("triangle_009"), Vector3.zero, Quaternion.identity);
 				triangle009.name = "Triangle";
 				if (bCreateCollider)
 				{
@@ -804,10 +804,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 4 of 5: triangle_010 to triangle_012.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_triangle_010, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_triangle_010, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object triangle010 = Instantiate(Resources.Load("triangle_010"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object triangle010 = Instantiate(Resources.Load("triangle_010"), Vector3.zero, Quaternion.identity);
 				triangle010.name = "Triangle";
 				if (bCreateCollider)
 				{
@@ -815,9 +815,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)triangle010.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, triangle010, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_triangle_011, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_triangle_011, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object triangle011 = Instantiate(Resources.Load("triangle_011"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object triangle011 = Instantiate(Resources.Load("triangle_011"), Vector3.zero, Quaternion.identity);
 				triangle011.name = "Triangle";
 				if (bCreateCollider)
 				{
@@ -825,9 +825,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)triangle011.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, triangle011, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_triangle_012, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_triangle_012, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object triangle012 = Instantiate(Resources.Load("triangle_012"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object triangle012 = Instantiate(Resources.Load("triangle_012"), Vector3.zero, Quaternion.identity);
 				triangle012.name = "Triangle";
 				if (bCreateCollider)
 				{
@@ -837,10 +837,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 5 of 5: triangle_013 to triangle_015.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_triangle_013, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_triangle_013, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object triangle013 = Instantiate(Resources.Load("triangle_013"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object triangle013 = Instantiate(Resources.Load("triangle_013"), Vector3.zero, Quaternion.identity);
 				triangle013.name = "Triangle";
 				if (bCreateCollider)
 				{
@@ -848,9 +848,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)triangle013.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, triangle013, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_triangle_014, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_triangle_014, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object triangle014 = Instantiate(Resources.Load("triangle_014"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object triangle014 = Instantiate(Resources.Load("triangle_014"), Vector3.zero, Quaternion.identity);
 				triangle014.name = "Triangle";
 				if (bCreateCollider)
 				{
@@ -858,9 +858,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)triangle014.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, triangle014, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_triangle_015, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_triangle_015, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object triangle015 = Instantiate(Resources.Load("triangle_015"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object triangle015 = Instantiate(Resources.Load("triangle_015"), Vector3.zero, Quaternion.identity);
 				triangle015.name = "Triangle";
 				if (bCreateCollider)
 				{
@@ -877,12 +877,12 @@ public class ExtraPrimitives : EditorWindow
 		showCylindrical = EditorGUILayout.Foldout(showCylindrical, "Cylindrical Primitives");
 		if (showCylindrical)
 		{
-			cylindricalScrollPosition = EditorGUILayout.BeginScrollView(cylindricalScrollPosition, new GUILayoutOption[0]);
+			cylindricalScrollPosition = EditorGUILayout.BeginScrollView(cylindricalScrollPosition);
 			// Row 1 of 6: cylinder_001 to cylinder_003, mesh colliders.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_cylinder_001, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_cylinder_001, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cylinder001 = Instantiate(Resources.Load("cylinder_001"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cylinder001 = Instantiate(Resources.Load("cylinder_001"), Vector3.zero, Quaternion.identity);
 				// Shared name for every cylinder variant, capsule-collided ones included.
 				cylinder001.name = "Cylinder";
 				if (bCreateCollider)
@@ -891,9 +891,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cylinder001.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cylinder001, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cylinder_002, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cylinder_002, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cylinder002 = Instantiate(Resources.Load("cylinder_002"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cylinder002 = Instantiate(Resources.Load("cylinder_002"), Vector3.zero, Quaternion.identity);
 				cylinder002.name = "Cylinder";
 				if (bCreateCollider)
 				{
@@ -901,9 +901,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cylinder002.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cylinder002, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cylinder_003, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cylinder_003, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cylinder003 = Instantiate(Resources.Load("cylinder_003"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cylinder003 = Instantiate(Resources.Load("cylinder_003"), Vector3.zero, Quaternion.identity);
 				cylinder003.name = "Cylinder";
 				if (bCreateCollider)
 				{
@@ -913,10 +913,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 2 of 6: cylinder_004 to cylinder_006, mesh colliders.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_cylinder_004, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_cylinder_004, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cylinder004 = Instantiate(Resources.Load("cylinder_004"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cylinder004 = Instantiate(Resources.Load("cylinder_004"), Vector3.zero, Quaternion.identity);
 				cylinder004.name = "Cylinder";
 				if (bCreateCollider)
 				{
@@ -924,9 +924,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cylinder004.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cylinder004, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cylinder_005, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cylinder_005, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cylinder005 = Instantiate(Resources.Load("cylinder_005"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cylinder005 = Instantiate(Resources.Load("cylinder_005"), Vector3.zero, Quaternion.identity);
 				cylinder005.name = "Cylinder";
 				if (bCreateCollider)
 				{
@@ -934,9 +934,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cylinder005.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cylinder005, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cylinder_006, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cylinder_006, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cylinder006 = Instantiate(Resources.Load("cylinder_006"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cylinder006 = Instantiate(Resources.Load("cylinder_006"), Vector3.zero, Quaternion.identity);
 				cylinder006.name = "Cylinder";
 				if (bCreateCollider)
 				{
@@ -946,10 +946,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 3 of 6: cylinder_007 to cylinder_009, mesh colliders.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_cylinder_007, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_cylinder_007, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cylinder007 = Instantiate(Resources.Load("cylinder_007"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cylinder007 = Instantiate(Resources.Load("cylinder_007"), Vector3.zero, Quaternion.identity);
 				cylinder007.name = "Cylinder";
 				if (bCreateCollider)
 				{
@@ -957,9 +957,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cylinder007.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cylinder007, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cylinder_008, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cylinder_008, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cylinder008 = Instantiate(Resources.Load("cylinder_008"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cylinder008 = Instantiate(Resources.Load("cylinder_008"), Vector3.zero, Quaternion.identity);
 				cylinder008.name = "Cylinder";
 				if (bCreateCollider)
 				{
@@ -967,9 +967,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cylinder008.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cylinder008, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cylinder_009, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cylinder_009, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cylinder009 = Instantiate(Resources.Load("cylinder_009"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cylinder009 = Instantiate(Resources.Load("cylinder_009"), Vector3.zero, Quaternion.identity);
 				cylinder009.name = "Cylinder";
 				if (bCreateCollider)
 				{
@@ -979,10 +979,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 4 of 6: cylinder_010 to cylinder_012, mesh colliders.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_cylinder_010, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_cylinder_010, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cylinder010 = Instantiate(Resources.Load("cylinder_010"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cylinder010 = Instantiate(Resources.Load("cylinder_010"), Vector3.zero, Quaternion.identity);
 				cylinder010.name = "Cylinder";
 				if (bCreateCollider)
 				{
@@ -990,9 +990,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cylinder010.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cylinder010, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cylinder_011, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cylinder_011, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cylinder011 = Instantiate(Resources.Load("cylinder_011"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cylinder011 = Instantiate(Resources.Load("cylinder_011"), Vector3.zero, Quaternion.identity);
 				cylinder011.name = "Cylinder";
 				if (bCreateCollider)
 				{
@@ -1000,9 +1000,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cylinder011.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cylinder011, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cylinder_012, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cylinder_012, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cylinder012 = Instantiate(Resources.Load("cylinder_012"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cylinder012 = Instantiate(Resources.Load("cylinder_012"), Vector3.zero, Quaternion.identity);
 				cylinder012.name = "Cylinder";
 				if (bCreateCollider)
 				{
@@ -1012,10 +1012,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 5 of 6: cylinder_013 mesh, cylinder_014 capsule, cylinder_015 mesh.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_cylinder_013, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_cylinder_013, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cylinder013 = Instantiate(Resources.Load("cylinder_013"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cylinder013 = Instantiate(Resources.Load("cylinder_013"), Vector3.zero, Quaternion.identity);
 				cylinder013.name = "Cylinder";
 				if (bCreateCollider)
 				{
@@ -1023,9 +1023,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cylinder013.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cylinder013, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cylinder_014, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cylinder_014, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cylinder014 = Instantiate(Resources.Load("cylinder_014"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cylinder014 = Instantiate(Resources.Load("cylinder_014"), Vector3.zero, Quaternion.identity);
 				cylinder014.name = "Cylinder";
 				if (bCreateCollider)
 				{
@@ -1034,9 +1034,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cylinder014.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cylinder014, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cylinder_015, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cylinder_015, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cylinder015 = Instantiate(Resources.Load("cylinder_015"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cylinder015 = Instantiate(Resources.Load("cylinder_015"), Vector3.zero, Quaternion.identity);
 				cylinder015.name = "Cylinder";
 				if (bCreateCollider)
 				{
@@ -1047,10 +1047,10 @@ public class ExtraPrimitives : EditorWindow
 			GUILayout.EndHorizontal();
 			// Last row holds cylinder_016 (mesh) and cylinder_017 (capsule), since 17 leaves 2
 			// after rows of three.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_cylinder_016, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_cylinder_016, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cylinder016 = Instantiate(Resources.Load("cylinder_016"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cylinder016 = Instantiate(Resources.Load("cylinder_016"), Vector3.zero, Quaternion.identity);
 				cylinder016.name = "Cylinder";
 				if (bCreateCollider)
 				{
@@ -1058,9 +1058,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)cylinder016.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, cylinder016, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_cylinder_017, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_cylinder_017, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object cylinder017 = Instantiate(Resources.Load("cylinder_017"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object cylinder017 = Instantiate(Resources.Load("cylinder_017"), Vector3.zero, Quaternion.identity);
 				cylinder017.name = "Cylinder";
 				if (bCreateCollider)
 				{
@@ -1079,12 +1079,12 @@ public class ExtraPrimitives : EditorWindow
 		showRoom = EditorGUILayout.Foldout(showRoom, "Room Primitives");
 		if (showRoom)
 		{
-			roomScrollPosition = EditorGUILayout.BeginScrollView(roomScrollPosition, new GUILayoutOption[0]);
+			roomScrollPosition = EditorGUILayout.BeginScrollView(roomScrollPosition);
 			// Row 1 of 5: room_001 to room_003.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_room_001, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_room_001, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object room001 = Instantiate(Resources.Load("room_001"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object room001 = Instantiate(Resources.Load("room_001"), Vector3.zero, Quaternion.identity);
 				// Room prefabs are named "Wall" in the scene, not "Room".
 				room001.name = "Wall";
 				if (bCreateCollider)
@@ -1094,9 +1094,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)room001.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, room001, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_room_002, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_room_002, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object room002 = Instantiate(Resources.Load("room_002"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object room002 = Instantiate(Resources.Load("room_002"), Vector3.zero, Quaternion.identity);
 				room002.name = "Wall";
 				if (bCreateCollider)
 				{
@@ -1104,9 +1104,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)room002.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, room002, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_room_003, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_room_003, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object room003 = Instantiate(Resources.Load("room_003"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object room003 = Instantiate(Resources.Load("room_003"), Vector3.zero, Quaternion.identity);
 				room003.name = "Wall";
 				if (bCreateCollider)
 				{
@@ -1116,10 +1116,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 2 of 5: room_004 to room_006.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_room_004, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_room_004, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object room004 = Instantiate(Resources.Load("room_004"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object room004 = Instantiate(Resources.Load("room_004"), Vector3.zero, Quaternion.identity);
 				room004.name = "Wall";
 				if (bCreateCollider)
 				{
@@ -1127,9 +1127,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)room004.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, room004, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_room_005, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_room_005, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object room005 = Instantiate(Resources.Load("room_005"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object room005 = Instantiate(Resources.Load("room_005"), Vector3.zero, Quaternion.identity);
 				room005.name = "Wall";
 				if (bCreateCollider)
 				{
@@ -1137,9 +1137,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)room005.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, room005, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_room_006, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_room_006, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object room006 = Instantiate(Resources.Load("room_006"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object room006 = Instantiate(Resources.Load("room_006"), Vector3.zero, Quaternion.identity);
 				room006.name = "Wall";
 				if (bCreateCollider)
 				{
@@ -1149,10 +1149,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 3 of 5: room_007 to room_009.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_room_007, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_room_007, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object room007 = Instantiate(Resources.Load("room_007"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object room007 = Instantiate(Resources.Load("room_007"), Vector3.zero, Quaternion.identity);
 				room007.name = "Wall";
 				if (bCreateCollider)
 				{
@@ -1160,9 +1160,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)room007.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, room007, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_room_008, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_room_008, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object room008 = Instantiate(Resources.Load("room_008"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object room008 = Instantiate(Resources.Load("room_008"), Vector3.zero, Quaternion.identity);
 				room008.name = "Wall";
 				if (bCreateCollider)
 				{
@@ -1170,9 +1170,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)room008.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, room008, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_room_009, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_room_009, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object room009 = Instantiate(Resources.Load("room_009"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object room009 = Instantiate(Resources.Load("room_009"), Vector3.zero, Quaternion.identity);
 				room009.name = "Wall";
 				if (bCreateCollider)
 				{
@@ -1182,10 +1182,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 4 of 5: room_010 to room_012.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_room_010, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_room_010, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object room010 = Instantiate(Resources.Load("room_010"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object room010 = Instantiate(Resources.Load("room_010"), Vector3.zero, Quaternion.identity);
 				room010.name = "Wall";
 				if (bCreateCollider)
 				{
@@ -1193,9 +1193,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)room010.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, room010, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_room_011, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_room_011, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object room011 = Instantiate(Resources.Load("room_011"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object room011 = Instantiate(Resources.Load("room_011"), Vector3.zero, Quaternion.identity);
 				room011.name = "Wall";
 				if (bCreateCollider)
 				{
@@ -1203,9 +1203,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)room011.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, room011, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_room_012, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_room_012, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object room012 = Instantiate(Resources.Load("room_012"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object room012 = Instantiate(Resources.Load("room_012"), Vector3.zero, Quaternion.identity);
 				room012.name = "Wall";
 				if (bCreateCollider)
 				{
@@ -1215,10 +1215,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Last row has only room_013, since 13 leaves a remainder of 1 after rows of three.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_room_013, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_room_013, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object room013 = Instantiate(Resources.Load("room_013"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object room013 = Instantiate(Resources.Load("room_013"), Vector3.zero, Quaternion.identity);
 				room013.name = "Wall";
 				if (bCreateCollider)
 				{
@@ -1234,12 +1234,12 @@ public class ExtraPrimitives : EditorWindow
 		showRock = EditorGUILayout.Foldout(showRock, "Rock Primitives");
 		if (showRock)
 		{
-			rockScrollPosition = EditorGUILayout.BeginScrollView(rockScrollPosition, new GUILayoutOption[0]);
+			rockScrollPosition = EditorGUILayout.BeginScrollView(rockScrollPosition);
 			// Row 1 of 5: rock_001 to rock_003.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_rock_001, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_rock_001, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object rock001 = Instantiate(Resources.Load("rock_001"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object rock001 = Instantiate(Resources.Load("rock_001"), Vector3.zero, Quaternion.identity);
 				// Shared name for every rock variant.
 				rock001.name = "Rock";
 				if (bCreateCollider)
@@ -1249,9 +1249,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)rock001.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, rock001, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_rock_002, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_rock_002, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object rock002 = Instantiate(Resources.Load("rock_002"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object rock002 = Instantiate(Resources.Load("rock_002"), Vector3.zero, Quaternion.identity);
 				rock002.name = "Rock";
 				if (bCreateCollider)
 				{
@@ -1259,9 +1259,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)rock002.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, rock002, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_rock_003, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_rock_003, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object rock003 = Instantiate(Resources.Load("rock_003"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object rock003 = Instantiate(Resources.Load("rock_003"), Vector3.zero, Quaternion.identity);
 				rock003.name = "Rock";
 				if (bCreateCollider)
 				{
@@ -1271,10 +1271,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 2 of 5: rock_004 to rock_006.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_rock_004, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_rock_004, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object rock004 = Instantiate(Resources.Load("rock_004"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object rock004 = Instantiate(Resources.Load("rock_004"), Vector3.zero, Quaternion.identity);
 				rock004.name = "Rock";
 				if (bCreateCollider)
 				{
@@ -1282,9 +1282,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)rock004.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, rock004, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_rock_005, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_rock_005, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object rock005 = Instantiate(Resources.Load("rock_005"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object rock005 = Instantiate(Resources.Load("rock_005"), Vector3.zero, Quaternion.identity);
 				rock005.name = "Rock";
 				if (bCreateCollider)
 				{
@@ -1292,9 +1292,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)rock005.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, rock005, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_rock_006, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_rock_006, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object rock006 = Instantiate(Resources.Load("rock_006"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object rock006 = Instantiate(Resources.Load("rock_006"), Vector3.zero, Quaternion.identity);
 				rock006.name = "Rock";
 				if (bCreateCollider)
 				{
@@ -1304,10 +1304,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 3 of 5: rock_007 to rock_009.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_rock_007, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_rock_007, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object rock007 = Instantiate(Resources.Load("rock_007"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object rock007 = Instantiate(Resources.Load("rock_007"), Vector3.zero, Quaternion.identity);
 				rock007.name = "Rock";
 				if (bCreateCollider)
 				{
@@ -1315,9 +1315,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)rock007.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, rock007, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_rock_008, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_rock_008, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object rock008 = Instantiate(Resources.Load("rock_008"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object rock008 = Instantiate(Resources.Load("rock_008"), Vector3.zero, Quaternion.identity);
 				rock008.name = "Rock";
 				if (bCreateCollider)
 				{
@@ -1325,9 +1325,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)rock008.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, rock008, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_rock_009, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_rock_009, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object rock009 = Instantiate(Resources.Load("rock_009"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object rock009 = Instantiate(Resources.Load("rock_009"), Vector3.zero, Quaternion.identity);
 				rock009.name = "Rock";
 				if (bCreateCollider)
 				{
@@ -1337,10 +1337,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 4 of 5: rock_010 to rock_012.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_rock_010, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_rock_010, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object rock010 = Instantiate(Resources.Load("rock_010"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object rock010 = Instantiate(Resources.Load("rock_010"), Vector3.zero, Quaternion.identity);
 				rock010.name = "Rock";
 				if (bCreateCollider)
 				{
@@ -1348,9 +1348,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)rock010.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, rock010, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_rock_011, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_rock_011, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object rock011 = Instantiate(Resources.Load("rock_011"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object rock011 = Instantiate(Resources.Load("rock_011"), Vector3.zero, Quaternion.identity);
 				rock011.name = "Rock";
 				if (bCreateCollider)
 				{
@@ -1358,9 +1358,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)rock011.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, rock011, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_rock_012, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_rock_012, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object rock012 = Instantiate(Resources.Load("rock_012"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object rock012 = Instantiate(Resources.Load("rock_012"), Vector3.zero, Quaternion.identity);
 				rock012.name = "Rock";
 				if (bCreateCollider)
 				{
@@ -1370,10 +1370,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 5 of 5: rock_013 to rock_015.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_rock_013, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_rock_013, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object rock013 = Instantiate(Resources.Load("rock_013"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object rock013 = Instantiate(Resources.Load("rock_013"), Vector3.zero, Quaternion.identity);
 				rock013.name = "Rock";
 				if (bCreateCollider)
 				{
@@ -1381,9 +1381,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)rock013.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, rock013, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_rock_014, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_rock_014, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object rock014 = Instantiate(Resources.Load("rock_014"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object rock014 = Instantiate(Resources.Load("rock_014"), Vector3.zero, Quaternion.identity);
 				rock014.name = "Rock";
 				if (bCreateCollider)
 				{
@@ -1391,9 +1391,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)rock014.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, rock014, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_rock_015, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_rock_015, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object rock015 = Instantiate(Resources.Load("rock_015"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object rock015 = Instantiate(Resources.Load("rock_015"), Vector3.zero, Quaternion.identity);
 				rock015.name = "Rock";
 				if (bCreateCollider)
 				{
@@ -1409,13 +1409,13 @@ public class ExtraPrimitives : EditorWindow
 		showArchway = EditorGUILayout.Foldout(showArchway, "Archway Primitives");
 		if (showArchway)
 		{
-			archwayScrollPosition = EditorGUILayout.BeginScrollView(archwayScrollPosition, new GUILayoutOption[0]);
+			archwayScrollPosition = EditorGUILayout.BeginScrollView(archwayScrollPosition);
 			// Row 1 of 4: archway_001 to archway_003.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_archway_001, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_archway_001, GUILayout.Width(80), GUILayout.Height(80)))
 			{
 				// The prefab names use "archway_" in the singular, unlike their button images.
-				Object archway001 = Instantiate(Resources.Load("archway_001"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object archway001 = Instantiate(Resources.Load("archway_001"), Vector3.zero, Quaternion.identity);
 				// Shared name for every archway variant.
 				archway001.name = "Archway";
 				if (bCreateCollider)
@@ -1425,9 +1425,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)archway001.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, archway001, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_archway_002, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_archway_002, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object archway002 = Instantiate(Resources.Load("archway_002"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object archway002 = Instantiate(Resources.Load("archway_002"), Vector3.zero, Quaternion.identity);
 				archway002.name = "Archway";
 				if (bCreateCollider)
 				{
@@ -1435,9 +1435,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)archway002.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, archway002, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_archway_003, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_archway_003, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object archway003 = Instantiate(Resources.Load("archway_003"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object archway003 = Instantiate(Resources.Load("archway_003"), Vector3.zero, Quaternion.identity);
 				archway003.name = "Archway";
 				if (bCreateCollider)
 				{
@@ -1447,10 +1447,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 2 of 4: archway_004 to archway_006.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_archway_004, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_archway_004, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object archway004 = Instantiate(Resources.Load("archway_004"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object archway004 = Instantiate(Resources.Load("archway_004"), Vector3.zero, Quaternion.identity);
 				archway004.name = "Archway";
 				if (bCreateCollider)
 				{
@@ -1458,9 +1458,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)archway004.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, archway004, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_archway_005, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_archway_005, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object archway005 = Instantiate(Resources.Load("archway_005"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object archway005 = Instantiate(Resources.Load("archway_005"), Vector3.zero, Quaternion.identity);
 				archway005.name = "Archway";
 				if (bCreateCollider)
 				{
@@ -1468,9 +1468,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)archway005.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, archway005, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_archway_006, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_archway_006, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object archway006 = Instantiate(Resources.Load("archway_006"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object archway006 = Instantiate(Resources.Load("archway_006"), Vector3.zero, Quaternion.identity);
 				archway006.name = "Archway";
 				if (bCreateCollider)
 				{
@@ -1480,10 +1480,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 3 of 4: archway_007 to archway_009.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_archway_007, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_archway_007, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object archway007 = Instantiate(Resources.Load("archway_007"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object archway007 = Instantiate(Resources.Load("archway_007"), Vector3.zero, Quaternion.identity);
 				archway007.name = "Archway";
 				if (bCreateCollider)
 				{
@@ -1491,9 +1491,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)archway007.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, archway007, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_archway_008, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_archway_008, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object archway008 = Instantiate(Resources.Load("archway_008"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object archway008 = Instantiate(Resources.Load("archway_008"), Vector3.zero, Quaternion.identity);
 				archway008.name = "Archway";
 				if (bCreateCollider)
 				{
@@ -1501,9 +1501,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)archway008.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, archway008, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_archway_009, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_archway_009, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object archway009 = Instantiate(Resources.Load("archway_009"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object archway009 = Instantiate(Resources.Load("archway_009"), Vector3.zero, Quaternion.identity);
 				archway009.name = "Archway";
 				if (bCreateCollider)
 				{
@@ -1513,10 +1513,10 @@ public class ExtraPrimitives : EditorWindow
 			}
 			GUILayout.EndHorizontal();
 			// Row 4 of 4: archway_010 to archway_012.
-			GUILayout.BeginHorizontal(new GUILayoutOption[0]);
-			if (GUILayout.Button(btnImage_archway_010, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			GUILayout.BeginHorizontal();
+			if (GUILayout.Button(btnImage_archway_010, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object archway010 = Instantiate(Resources.Load("archway_010"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object archway010 = Instantiate(Resources.Load("archway_010"), Vector3.zero, Quaternion.identity);
 				archway010.name = "Archway";
 				if (bCreateCollider)
 				{
@@ -1524,9 +1524,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)archway010.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, archway010, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_archway_011, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_archway_011, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object archway011 = Instantiate(Resources.Load("archway_011"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object archway011 = Instantiate(Resources.Load("archway_011"), Vector3.zero, Quaternion.identity);
 				archway011.name = "Archway";
 				if (bCreateCollider)
 				{
@@ -1534,9 +1534,9 @@ public class ExtraPrimitives : EditorWindow
 				}
 				Selection.activeGameObject = ((GameObject)archway011.GetType().InvokeMember("gameObject", System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Instance, null, archway011, new object[]{}));
 			}
-			if (GUILayout.Button(btnImage_archway_012, new GUILayoutOption[]{GUILayout.Width((float)80), GUILayout.Height((float)80)}))
+			if (GUILayout.Button(btnImage_archway_012, GUILayout.Width(80), GUILayout.Height(80)))
 			{
-				Object archway012 = Instantiate(Resources.Load("archway_012"), new Vector3((float)0, (float)0, (float)0), Quaternion.identity);
+				Object archway012 = Instantiate(Resources.Load("archway_012"), Vector3.zero, Quaternion.identity);
 				archway012.name = "Archway";
 				if (bCreateCollider)
 				{
@@ -1554,11 +1554,11 @@ public class ExtraPrimitives : EditorWindow
 		{
 			// Begin and End of the vertical group both sit inside this if, keeping the layout
 			// balanced when settings are closed.
-			GUILayout.BeginVertical(new GUILayoutOption[0]);
+			GUILayout.BeginVertical();
 			EditorGUILayout.Space();
 			// The toggle result is stored straight back. It is not saved with the window, so it
 			// returns to true when the window object is rebuilt.
-			bCreateCollider = GUILayout.Toggle(bCreateCollider, "Create colliders?", new GUILayoutOption[0]);
+			bCreateCollider = GUILayout.Toggle(bCreateCollider, "Create colliders?");
 			EditorGUILayout.Space();
 			GUILayout.EndVertical();
 		}
