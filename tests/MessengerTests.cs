@@ -13,19 +13,19 @@ public class MessengerTests
 		Callback<int> one = a => heard.Add("one " + a);
 		Callback<int, string> two = (a, b) => heard.Add("two " + a + b);
 		Callback<int, string, bool> three = (a, b, c) => heard.Add("three " + a + b + c);
-		Messenger.AddListener("job.none", none);
-		Messenger<int>.AddListener("job.one", one);
-		Messenger<int, string>.AddListener("job.two", two);
-		Messenger<int, string, bool>.AddListener("job.three", three);
+		Messenger.AddListener("event.none", none);
+		Messenger<int>.AddListener("event.one", one);
+		Messenger<int, string>.AddListener("event.two", two);
+		Messenger<int, string, bool>.AddListener("event.three", three);
 
-		Messenger.Broadcast("job.none");
-		Messenger<int>.Broadcast("job.one", 1);
-		Messenger<int, string>.Broadcast("job.two", 2, "b");
-		Messenger<int, string, bool>.Broadcast("job.three", 3, "c", true);
+		Messenger.Broadcast("event.none");
+		Messenger<int>.Broadcast("event.one", 1);
+		Messenger<int, string>.Broadcast("event.two", 2, "b");
+		Messenger<int, string, bool>.Broadcast("event.three", 3, "c", true);
 		Assert.Equal(new[] { "none", "one 1", "two 2b", "three 3cTrue" }, heard);
 
-		Messenger<int>.RemoveListener("job.one", one);
-		Messenger<int>.Broadcast("job.one", 9, MessengerMode.DONT_REQUIRE_LISTENER);
+		Messenger<int>.RemoveListener("event.one", one);
+		Messenger<int>.Broadcast("event.one", 9, MessengerMode.DONT_REQUIRE_LISTENER);
 		Assert.Equal(4, heard.Count);
 	}
 
